@@ -1,0 +1,25 @@
+using System;
+using System.Linq;
+using WcfService1.MODEL;
+
+namespace WcfService1.Tests
+{
+    /// <summary>
+    /// Makes the rows that a test needs through the service itself, each with a name of its own, so
+    /// tests do not meet each other's rows in the shared database.
+    /// </summary>
+    internal static class TestData
+    {
+        public static string Unique(string prefix)
+        {
+            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        /// <summary>Adds a city to the state and answers its CITY_ID.</summary>
+        public static string City(Service1 service, string state)
+        {
+            service.insert_city(new User_Model { STATE = state, CITY = "Surat" });
+            return service.Get_CITY_Dropdown(state).data.Single().id;
+        }
+    }
+}
