@@ -767,7 +767,7 @@ namespace WcfService1
                                             try
                                             {
                                                 System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
-                                                System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient("smtp.gmail.com");
+                                                System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient(System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpServer"]);
                                                 mail.From = new System.Net.Mail.MailAddress("no-reply@mailer.example");
                                                 mail.To.Add(da.Tables[1].Rows[0]["EMAIL"].ToString());
                                                 mail.Subject = "AEON Password";
