@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using WcfService1.MODEL;
 
@@ -13,6 +14,17 @@ namespace WcfService1.Tests
         public static string Unique(string prefix)
         {
             return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        /// <summary>The checkout's root, where start.sh keeps .run/ (the mail stand-in writes into .run/mail).</summary>
+        public static string ProjectRoot()
+        {
+            var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(folder.FullName, "stubs")))
+            {
+                folder = folder.Parent;
+            }
+            return folder.FullName;
         }
 
         /// <summary>Adds a city to the state and answers its CITY_ID.</summary>
