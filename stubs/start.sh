@@ -18,6 +18,12 @@ if [ ${#missing[@]} -gt 0 ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y "${missing[@]}"
 fi
 
+if [ "${1:-}" = "--host" ]; then
+    # A host left running would hold its connections to the database that is loaded afresh below.
+    [ -f "$run/fastcgi.pid" ] && kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true
+    [ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
+fi
+
 # MariaDB on 127.0.0.1:3307, the port and user that Web.config's DATABASE_DB names.
 sql() { mariadb --socket="$run/mariadb.sock" -u root "$@"; }
 if ! mariadb-admin --socket="$run/mariadb.sock" ping >/dev/null 2>&1; then
@@ -53,9 +59,6 @@ echo "SMTP stand-in: localhost:587, mails written to $run/mail"
 [ "${1:-}" = "--host" ] || exit 0
 
 dotnet build "$root/src" -v q -nologo
-[ -f "$run/fastcgi.pid" ] && kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true
-[ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
-sleep 1
 MONO_IOMAP=all setsid fastcgi-mono-server4 "/applications=/:$root/src/" /socket=tcp:127.0.0.1:9000 \
     </dev/null >"$run/fastcgi.log" 2>&1 &
 echo $! >"$run/fastcgi.pid"
