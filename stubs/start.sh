@@ -44,14 +44,17 @@ EOF
 sql DATABASE_DB <"$root/src/App_Data/DATABASE_DB.sql"
 echo "MariaDB: DATABASE_DB loaded on 127.0.0.1:3307"
 
-# The mail server stand-in on localhost:587, with a self-signed certificate that Mono trusts.
-if [ ! -f "$run/smtp.pem" ]; then
+# The mail server stand-in on localhost:587, with a self-signed certificate that Mono trusts; one
+# certificate for the machine's user, since Mono would meet an older one of the same name.
+certs=$HOME/.config/smtp-stand-in
+if [ ! -f "$certs/smtp.pem" ]; then
+    mkdir -p "$certs"
     openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext subjectAltName=DNS:localhost \
-        -keyout "$run/smtp.key" -out "$run/smtp.pem" 2>/dev/null
-    cert-sync --user "$run/smtp.pem" >/dev/null
+        -keyout "$certs/smtp.key" -out "$certs/smtp.pem" 2>/dev/null
+    cert-sync --user "$certs/smtp.pem" >/dev/null
 fi
 [ -f "$run/smtp.pid" ] && kill "$(cat "$run/smtp.pid")" 2>/dev/null || true
-setsid /usr/bin/python3 "$root/stubs/smtp_server.py" "$run/smtp.pem" "$run/smtp.key" "$run/mail" \
+setsid /usr/bin/python3 "$root/stubs/smtp_server.py" "$certs/smtp.pem" "$certs/smtp.key" "$run/mail" \
     </dev/null >"$run/smtp.log" 2>&1 &
 echo $! >"$run/smtp.pid"
 echo "SMTP stand-in: localhost:587, mails written to $run/mail"
