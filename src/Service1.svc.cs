@@ -2282,7 +2282,7 @@ namespace WcfService1
                     string target = savepath + customer_id + finalRt;
                     if (IsInsideFolder(savepath, target))
                     {
-                        path = System.Web.Configuration.WebConfigurationManager.AppSettings["ReadImageFrom"] + customer_id + finalRt;
+                        path = System.Web.Configuration.WebConfigurationManager.AppSettings["ReadImageFrom"] + "VENDER_INVOICE/" + customer_id + finalRt;
                         File_Upload_Helper.SaveImage(parser.Files[0].Data, target);
                     }
                 }
@@ -2362,7 +2362,7 @@ namespace WcfService1
                     string target = savepath + customer_id + finalRt;
                     if (IsInsideFolder(savepath, target))
                     {
-                        path = System.Web.Configuration.WebConfigurationManager.AppSettings["ReadImageFrom"] + customer_id + finalRt;
+                        path = System.Web.Configuration.WebConfigurationManager.AppSettings["ReadImageFrom"] + "AEON_INVOICE/" + customer_id + finalRt;
                         File_Upload_Helper.SaveImage(parser.Files[0].Data, target);
                     }
                 }

@@ -212,7 +212,7 @@ namespace WcfService1.Tests
             Assert.Equal(pdf, File.ReadAllBytes(AppDomain.CurrentDomain.BaseDirectory + folder + "/" + customerId + ".pdf"));
             CUSTOMER_Model listed = TestData.Listed(service, customerId);
             string path = field == "VENDER_INVOICE_PATH" ? listed.VENDER_INVOICE_PATH : listed.AEON_INVOICE_PATH;
-            Assert.Equal("http://localhost:8080/" + customerId + ".pdf", path);
+            Assert.Equal("http://localhost:8080/" + folder + "/" + customerId + ".pdf", path);
             Assert.Equal("file Failed to Updated.", unknown.response[0].MESSAGE);
         }
 
