@@ -62,7 +62,12 @@ echo "SMTP stand-in: localhost:587, mails written to $run/mail"
 [ "${1:-}" = "--host" ] || exit 0
 
 dotnet build "$root/src" -v q -nologo
-MONO_IOMAP=all setsid fastcgi-mono-server4 "/applications=/:$root/src/" /socket=tcp:127.0.0.1:9000 \
+# Mono's WCF throws, outside any operation, on a request that it cannot read (a query string short of a
+# parameter, a model in a type it does not take) and then fails to write the fault on a thread-pool
+# thread, which would end the whole server. Under the legacy unhandled-exception policy such an
+# exception ends that request alone. Mono reads the policy from the config that MONO_CONFIG names.
+sed 's|</configuration>|\t<legacyUnhandledExceptionPolicy enabled="1" />\n&|' /etc/mono/config >"$run/mono.config"
+MONO_CONFIG=$run/mono.config MONO_IOMAP=all setsid fastcgi-mono-server4 "/applications=/:$root/src/" /socket=tcp:127.0.0.1:9000 \
     </dev/null >"$run/fastcgi.log" 2>&1 &
 echo $! >"$run/fastcgi.pid"
 sed -e "s|@SRC@|$root/src|g" -e "s|@RUN@|$run|g" "$root/stubs/nginx.conf" >"$run/nginx.conf"
