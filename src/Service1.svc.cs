@@ -2250,6 +2250,9 @@ namespace WcfService1
             return list;
         }
 
+        // The kinds of file an invoice is uploaded as; a file of any other kind, one the server would run among them, is not saved.
+        private static readonly string[] InvoiceExtensions = { ".pdf", ".jpg", ".jpeg", ".png" };
+
         private static bool IsInsideFolder(string folder, string file)
         {
             string root = System.IO.Path.GetFullPath(folder);
@@ -2280,7 +2283,7 @@ namespace WcfService1
                 {
                     string finalRt = System.IO.Path.GetExtension(parser.Files[0].FileName);
                     string target = savepath + customer_id + finalRt;
-                    if (IsInsideFolder(savepath, target))
+                    if (IsInsideFolder(savepath, target) && InvoiceExtensions.Contains(finalRt.ToLowerInvariant()))
                     {
                         path = System.Web.Configuration.WebConfigurationManager.AppSettings["ReadImageFrom"] + "VENDER_INVOICE/" + customer_id + finalRt;
                         File_Upload_Helper.SaveImage(parser.Files[0].Data, target);
@@ -2360,7 +2363,7 @@ namespace WcfService1
                 {
                     string finalRt = System.IO.Path.GetExtension(parser.Files[0].FileName);
                     string target = savepath + customer_id + finalRt;
-                    if (IsInsideFolder(savepath, target))
+                    if (IsInsideFolder(savepath, target) && InvoiceExtensions.Contains(finalRt.ToLowerInvariant()))
                     {
                         path = System.Web.Configuration.WebConfigurationManager.AppSettings["ReadImageFrom"] + "AEON_INVOICE/" + customer_id + finalRt;
                         File_Upload_Helper.SaveImage(parser.Files[0].Data, target);

@@ -199,30 +199,33 @@ namespace WcfService1.Tests
         [Theory]
         [InlineData("VENDER_INVOICE_PATH", "VENDER_INVOICE")]
         [InlineData("AEON_INVOICE_PATH", "AEON_INVOICE")]
-        public void UploadInvoice_SavesTheFileUnderTheCustomersId_AndRecordsItsPath(string field, string folder)
+        public void UploadInvoice_SavesTheFileUnderTheCustomersId_AndRecordsItsPath_ButNoFileTheServerWouldRun(string field, string folder)
         {
             string customerId = TestData.Customer(service, TestData.Vendor(service).VENDER_ID);
             byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4\r\n--not-a-boundary\r\n").Concat(Enumerable.Range(0, 256).Select(i => (byte)i)).ToArray();
 
+            Upload(field, customerId, pdf, "bill.aspx");
             var uploaded = Upload(field, customerId, pdf);
             var unknown = Upload(field, "0", pdf);
 
             Assert.Equal("file uploaded successfully.", uploaded.response[0].MESSAGE);
             // The service joins BaseDirectory and the folder as they are (the test host's has no closing slash).
             Assert.Equal(pdf, File.ReadAllBytes(AppDomain.CurrentDomain.BaseDirectory + folder + "/" + customerId + ".pdf"));
+            // A file of a kind the server would run is not saved.
+            Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + folder + "/" + customerId + ".aspx"));
             CUSTOMER_Model listed = TestData.Listed(service, customerId);
             string path = field == "VENDER_INVOICE_PATH" ? listed.VENDER_INVOICE_PATH : listed.AEON_INVOICE_PATH;
             Assert.Equal("http://localhost:8080/" + folder + "/" + customerId + ".pdf", path);
             Assert.Equal("file Failed to Updated.", unknown.response[0].MESSAGE);
         }
 
-        private CUSTOMER_Model_List Upload(string field, string customerId, byte[] file)
+        private CUSTOMER_Model_List Upload(string field, string customerId, byte[] file, string fileName = "bill.pdf")
         {
             const string boundary = "----form7MA4YWxkTrZu0gW";
             var body = new MemoryStream();
             byte[] head = Encoding.ASCII.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"CUSTOMER_ID\"\r\n\r\n" +
                 customerId + "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field +
-                "\"; filename=\"bill.pdf\"\r\nContent-Type: application/pdf\r\n\r\n");
+                "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/pdf\r\n\r\n");
             byte[] tail = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
             body.Write(head, 0, head.Length);
             body.Write(file, 0, file.Length);
