@@ -581,7 +581,6 @@ namespace WcfService1
                                 user.NAME = DataAdapter.Tables[0].Rows[i]["NAME"].ToString();
                                 user.EMAIL = DataAdapter.Tables[0].Rows[i]["EMAIL"].ToString();
                                 user.MOBILE = DataAdapter.Tables[0].Rows[i]["MOBILE"].ToString();
-                                user.PASSWORD = DataAdapter.Tables[0].Rows[i]["PASSWORD"].ToString();
                                 user.USERNAME = DataAdapter.Tables[0].Rows[i]["USERNAME"].ToString();
                                 user.ROLE_ID = DataAdapter.Tables[0].Rows[i]["ROLE_ID"].ToString();
                                 user.STATUS = DataAdapter.Tables[0].Rows[i]["STATUS"].ToString();

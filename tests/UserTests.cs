@@ -78,7 +78,7 @@ namespace WcfService1.Tests
         }
 
         [Fact]
-        public void GetUser_FiltersByIdAndStatus()
+        public void GetUser_FiltersByIdAndStatus_AndLeavesThePasswordOut()
         {
             User_Model active = Added();
             User_Model inactive = Added();
@@ -87,6 +87,7 @@ namespace WcfService1.Tests
             var byId = service.Get_User(active.USER_ID, "");
 
             Assert.Equal(active.USERNAME, Assert.Single(byId.data).USERNAME);
+            Assert.Null(byId.data[0].PASSWORD);
             Assert.Null(Listed(active, "INACTIVE"));
             Assert.NotNull(Listed(inactive, "INACTIVE"));
         }
@@ -98,10 +99,11 @@ namespace WcfService1.Tests
 
             var changed = service.Change_Password(new User_Model { USER_ID = user.USER_ID, PASSWORD = "s3cret", NEW_PASSWORD = "n3w" });
             var wrong = service.Change_Password(new User_Model { USER_ID = user.USER_ID, PASSWORD = "s3cret", NEW_PASSWORD = "other" });
+            var again = service.Change_Password(new User_Model { USER_ID = user.USER_ID, PASSWORD = "n3w", NEW_PASSWORD = "other" });
 
             Assert.Equal("Password updated successfully.", changed.response[0].MESSAGE);
             Assert.Equal("Password incorrect !!", wrong.response[0].MESSAGE);
-            Assert.Equal("n3w", Listed(user).PASSWORD);
+            Assert.Equal("Password updated successfully.", again.response[0].MESSAGE);
         }
 
         [Fact]
