@@ -23,10 +23,10 @@ namespace WcfService1.Helper
             bb = ms.ToArray();
         }
         // FileMode.Create truncates an existing file or creates a new one.
-        var fs = new System.IO.FileStream(Create_img_path, System.IO.FileMode.Create);
-        fs.Write(bb, 0, bb.Length);
-        fs.Close();
-        fs.Dispose();
+        using (var fs = new System.IO.FileStream(Create_img_path, System.IO.FileMode.Create))
+        {
+            fs.Write(bb, 0, bb.Length);
+        }
         // Closes the caller's stream too, so it cannot be read again afterwards.
         stream.Close();
     }
