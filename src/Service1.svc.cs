@@ -785,7 +785,11 @@ namespace WcfService1
                                                 SmtpServer.Port = 587;
                                                 SmtpServer.Credentials = new System.Net.NetworkCredential("no-reply@mailer.example", "<SMTP_PASSWORD>");
                                                 SmtpServer.EnableSsl = true;
-                                                SmtpServer.Send(mail);
+                                                using (mail)
+                                                using (SmtpServer)
+                                                {
+                                                    SmtpServer.Send(mail);
+                                                }
                                                 obj_res.CODE = System.Web.Configuration.WebConfigurationManager.AppSettings["success"];
                                                 obj_res.MESSAGE = "\"Password Send to your registered email.";
                                                 listresponse.Add(obj_res);
@@ -797,8 +801,8 @@ namespace WcfService1
                                             }
                                             catch (Exception ex)
                                             {
-                                                obj_res.CODE = System.Web.Configuration.WebConfigurationManager.AppSettings["dataconflict"];
-                                                obj_res.MESSAGE = "In-valid user id !!";
+                                                obj_res.CODE = System.Web.Configuration.WebConfigurationManager.AppSettings["error"];
+                                                obj_res.MESSAGE = ex.Message;
                                                 listresponse.Add(obj_res);
                                                 list.data = userlist;
                                                 list.response = listresponse;
