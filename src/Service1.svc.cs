@@ -1204,7 +1204,7 @@ namespace WcfService1
                         DataCommand.Parameters.AddWithValue("@AEON_INVOICE_AMT_TDS", model.AEON_INVOICE_AMT_TDS);
                         DataCommand.Parameters.AddWithValue("@CREATED_BY", model.CREATED_BY);
                         // Vender Amount
-                        if (model.VENDER_AMOUNT_PAID.ToString() == "" || model.VENDER_AMOUNT_PAID.ToString() == "0")
+                        if (string.IsNullOrEmpty(model.VENDER_AMOUNT_PAID) || model.VENDER_AMOUNT_PAID.ToString() == "0")
                         {
                             DataCommand.Parameters.AddWithValue("@VEDER_PAYMENT_STATUS", "UNPAID");
                         }
@@ -1226,7 +1226,7 @@ namespace WcfService1
                         //Aeon Amount
                         DataCommand.Parameters.AddWithValue("@AEON_INVOICE_AMT", model.AEON_INVOICE_AMT);
                         DataCommand.Parameters.AddWithValue("@AEON_INVOICE_AMT_PAID", model.AEON_INVOICE_AMT_PAID);
-                        if (model.AEON_INVOICE_AMT_PAID.ToString() == "" || model.AEON_INVOICE_AMT_PAID.ToString() == "0")
+                        if (string.IsNullOrEmpty(model.AEON_INVOICE_AMT_PAID) || model.AEON_INVOICE_AMT_PAID.ToString() == "0")
                         {
                             DataCommand.Parameters.AddWithValue("@CUSTOMER_PAYMENT_STATUS", "UNPAID");
                         }
