@@ -1426,7 +1426,7 @@ namespace WcfService1
                             {
                                 CUSTOMER_Model CUSTOMER_Model = new CUSTOMER_Model();
                                 CUSTOMER_Model.VENDER_ADJUST_AMOUNT = model.VENDER_ADJUST_AMOUNT;
-                                CUSTOMER_Model.VENDER_ADJUST_AMOUNT = model.VENDER_ADJUST_AMOUNT;
+                                CUSTOMER_Model.VENDER_ADJUST_REMARK = model.VENDER_ADJUST_REMARK;
                                 CUSTOMER_Model.CREATED_BY = model.CREATED_BY;
                                 CUSTOMER_Model.CUSTOMER_ID = model.CUSTOMER_ID;
                                
@@ -1441,7 +1441,7 @@ namespace WcfService1
                             {
                                 CUSTOMER_Model CUSTOMER_Model = new CUSTOMER_Model();
                                 CUSTOMER_Model.VENDER_ADJUST_AMOUNT = model.VENDER_ADJUST_AMOUNT;
-                                CUSTOMER_Model.VENDER_ADJUST_AMOUNT = model.VENDER_ADJUST_AMOUNT;
+                                CUSTOMER_Model.VENDER_ADJUST_REMARK = model.VENDER_ADJUST_REMARK;
                                 CUSTOMER_Model.CREATED_BY = model.CREATED_BY;
                                 CUSTOMER_Model.CUSTOMER_ID = model.CUSTOMER_ID;
                                 userlist.Add(CUSTOMER_Model);
