@@ -2066,9 +2066,9 @@ namespace WcfService1
                                 CUSTOMER_Model VENDER_TRANSACTION_Model = new CUSTOMER_Model();
                                 VENDER_TRANSACTION_Model.VENDER_ID = model.VENDER_ID;
                                 VENDER_TRANSACTION_Model.CUSTOMER_ID = model.CUSTOMER_ID;
-                                VENDER_TRANSACTION_Model.AEON_INVOICE_AMT_PAID = model.AEON_INVOICE_AMT_PAID;
-                                VENDER_TRANSACTION_Model.AEON_MODE_OF_PAYMENT = model.AEON_MODE_OF_PAYMENT;
-                                VENDER_TRANSACTION_Model.AEON_INVOICE_NO = model.AEON_INVOICE_NO;
+                                VENDER_TRANSACTION_Model.VENDER_AMOUNT_PAID = model.VENDER_AMOUNT_PAID;
+                                VENDER_TRANSACTION_Model.MODE_OF_PAYMENT = model.MODE_OF_PAYMENT;
+                                VENDER_TRANSACTION_Model.CONTRACTOR_INVOICE_NO = model.CONTRACTOR_INVOICE_NO;
                                 userlist.Add(VENDER_TRANSACTION_Model);
                                 obj_res.CODE = System.Web.Configuration.WebConfigurationManager.AppSettings["success"];
                                 obj_res.MESSAGE = "Customer updated successfully.";
@@ -2081,9 +2081,9 @@ namespace WcfService1
                                 CUSTOMER_Model VENDER_TRANSACTION_Model = new CUSTOMER_Model();
                                 VENDER_TRANSACTION_Model.VENDER_ID = model.VENDER_ID;
                                 VENDER_TRANSACTION_Model.CUSTOMER_ID = model.CUSTOMER_ID;
-                                VENDER_TRANSACTION_Model.AEON_INVOICE_AMT_PAID = model.AEON_INVOICE_AMT_PAID;
-                                VENDER_TRANSACTION_Model.AEON_MODE_OF_PAYMENT = model.AEON_MODE_OF_PAYMENT;
-                                VENDER_TRANSACTION_Model.AEON_INVOICE_NO = model.AEON_INVOICE_NO;
+                                VENDER_TRANSACTION_Model.VENDER_AMOUNT_PAID = model.VENDER_AMOUNT_PAID;
+                                VENDER_TRANSACTION_Model.MODE_OF_PAYMENT = model.MODE_OF_PAYMENT;
+                                VENDER_TRANSACTION_Model.CONTRACTOR_INVOICE_NO = model.CONTRACTOR_INVOICE_NO;
                                 userlist.Add(VENDER_TRANSACTION_Model);
                                 obj_res.CODE = System.Web.Configuration.WebConfigurationManager.AppSettings["dataconflict"];
                                 obj_res.MESSAGE = "Something Went Worng, Please Try again later.";
